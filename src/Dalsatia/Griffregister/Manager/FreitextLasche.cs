@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+
+namespace Dalsatia.Griffregister.Manager
+{
+  /// <summary>
+  /// One tab row; each setter sets changed only when the value actually differs.
+  /// </summary>
+  public class FreitextLasche
+  {
+    private string _zeile1 = "";
+    public string zeile1 { get { return _zeile1; } set { 
+        if (this._zeile1 != value) {
+            this.changed = true;
+        }
+        this._zeile1 = value; } }
+    private string _zeile2 = "";
+    public string zeile2 { get { return _zeile2; } set { 
+        if (this._zeile2 != value) {
+            this.changed = true;
+        }
+        this._zeile2 = value; } }
+    private string _buch = "";
+    public string buch { get { return _buch; } set {
+            if (this._buch != value)
+            {
+                this.changed = true;
+            }
+          this._buch = value; } }
+    private string _hinweise = "";
+    public string hinweise { get { return _hinweise; } set {
+            if (this._hinweise != value)
+            {
+                this.changed = true;
+            }
+          this._hinweise = value; } }
+    /// <summary>
+    /// Starts true so a row added in the grid counts as unsaved; loaders must call resetChanged.
+    /// </summary>
+    private bool _changed = true;
+    public bool changed { get { return _changed; } set { _changed = value; } }
+
+    /// <summary>
+    /// True if any row is flagged; false for an empty list.
+    /// </summary>
+    public static bool isChanged(List<FreitextLasche>l) {
+        bool ret = false;
+        foreach (FreitextLasche lasche in l) {
+            if (lasche.changed) { ret = true; }
+        }
+        return ret;
+    }
+
+    /// <summary>
+    /// Clears flags in place and returns the same list so calls can be chained.
+    /// </summary>
+    public static List<FreitextLasche> resetChanged(List<FreitextLasche>l) {
+        foreach (FreitextLasche lasche in l)
+        {
+            lasche.changed = false;
+        }
+        return l;
+    }
+  }
+
+}

@@ -1,0 +1,11 @@
+namespace ZalsaLin.Steuerelemente
+{
+    using System.Windows;
+    
+    
+    /// <summary>
+    /// zalsalindestyle
+    /// </summary>
+    public partial class zalsalindestyle : ResourceDictionary {
+    }
+}
