@@ -13,7 +13,7 @@ namespace Dalsatia.Griffregister.Manager
     {
         /// <summary>
         /// Single help window owned by the main window; shown on request, closed only when the main
-        /// window closes.
+        /// window closes. Once that has happened, "Hilfe" shows a new one.
         /// </summary>
         HelpWindow uhw;
         MainWindow par;
@@ -158,23 +158,8 @@ namespace Dalsatia.Griffregister.Manager
             xmlexportbutton.Content="erstelle und speichere XML-Daten";
         }));
 
-        XmlDocument xmlDoc = new XmlDocument();
-        XmlElement griffregister = (XmlElement) xmlDoc.AppendChild(xmlDoc.CreateElement("griffregister"));
-        griffregister.SetAttribute("titel", "Griffregister aus Freieingabe");
-        griffregister.SetAttribute("autor", Environment.UserName);
-        griffregister.SetAttribute("anwendung", "Dalsatia Griffregister-Manager");
-        // Rows are numbered from 1 in grid order; the number is written but ignored on import.
-        int no = 1;
-        foreach (FreitextLasche fl in this.laschen) {
-          XmlElement lasche = (XmlElement) griffregister.AppendChild(xmlDoc.CreateElement("lasche"));
-          lasche.SetAttribute("nr",(no++).ToString());
-          lasche.SetAttribute("norm",fl.zeile1);
-          lasche.SetAttribute("gesetz",fl.zeile2);
-          lasche.SetAttribute("buch",fl.buch);
-          lasche.SetAttribute("hinweise",fl.hinweise);
-          }
         // Reads bgworkerdata_savefile rather than path, since path is set on the UI thread.
-        xmlDoc.Save(this.bgworkerdata_savefile);
+        FreitextLasche.toXml(this.laschen).Save(this.bgworkerdata_savefile);
         return;
 
     }
@@ -236,6 +221,9 @@ namespace Dalsatia.Griffregister.Manager
 
 
     private void helpbutton_Click(object sender, RoutedEventArgs e) {
+      if (HelpWindow.mainWindowClosed && !this.uhw.IsVisible) {
+        this.uhw = new HelpWindow();
+      }
       this.uhw.Show();
     }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Xml;
 
 namespace Dalsatia.Griffregister.Manager
 {
@@ -59,6 +61,28 @@ namespace Dalsatia.Griffregister.Manager
             lasche.changed = false;
         }
         return l;
+    }
+
+    /// <summary>
+    /// The griffregister document of a list, as saved to a .jgr file and sent with an order.
+    /// </summary>
+    public static XmlDocument toXml(List<FreitextLasche>l) {
+        XmlDocument xmlDoc = new XmlDocument();
+        XmlElement griffregister = (XmlElement) xmlDoc.AppendChild(xmlDoc.CreateElement("griffregister"));
+        griffregister.SetAttribute("titel", "Griffregister aus Freieingabe");
+        griffregister.SetAttribute("autor", Environment.UserName);
+        griffregister.SetAttribute("anwendung", "Dalsatia Griffregister-Manager");
+        // Rows are numbered from 1 in grid order; the number is written but ignored on import.
+        int no = 1;
+        foreach (FreitextLasche fl in l) {
+          XmlElement lasche = (XmlElement) griffregister.AppendChild(xmlDoc.CreateElement("lasche"));
+          lasche.SetAttribute("nr",(no++).ToString());
+          lasche.SetAttribute("norm",fl.zeile1);
+          lasche.SetAttribute("gesetz",fl.zeile2);
+          lasche.SetAttribute("buch",fl.buch);
+          lasche.SetAttribute("hinweise",fl.hinweise);
+          }
+        return xmlDoc;
     }
   }
 

@@ -66,6 +66,7 @@ namespace Dalsatia.Griffregister.Manager
 
       private void Window_Closed(object sender, EventArgs e)
       {
+      HelpWindow.mainWindowClosed = true;
       this.uniquehelpwindow.Close();
     }
 

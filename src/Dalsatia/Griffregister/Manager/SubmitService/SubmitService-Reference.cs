@@ -5,6 +5,23 @@ namespace Dalsatia.Griffregister.Manager.SubmitService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class orderRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="order", Namespace="http://griffregister.dalsatia.example/", Order=0)]
+        public Dalsatia.Griffregister.Manager.SubmitService.orderRequestBody Body;
+        
+        public orderRequest() {
+        }
+        
+        public orderRequest(Dalsatia.Griffregister.Manager.SubmitService.orderRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://griffregister.dalsatia.example/")]
     public partial class orderRequestBody {
         
@@ -20,6 +37,40 @@ namespace Dalsatia.Griffregister.Manager.SubmitService {
         public orderRequestBody(string xml, string password) {
             this.xml = xml;
             this.password = password;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class orderResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="orderResponse", Namespace="http://griffregister.dalsatia.example/", Order=0)]
+        public Dalsatia.Griffregister.Manager.SubmitService.orderResponseBody Body;
+        
+        public orderResponse() {
+        }
+        
+        public orderResponse(Dalsatia.Griffregister.Manager.SubmitService.orderResponseBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://griffregister.dalsatia.example/")]
+    public partial class orderResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public Dalsatia.Griffregister.Manager.SubmitService.Status orderResult;
+        
+        public orderResponseBody() {
+        }
+        
+        public orderResponseBody(Dalsatia.Griffregister.Manager.SubmitService.Status orderResult) {
+            this.orderResult = orderResult;
         }
     }
     
@@ -58,6 +109,40 @@ namespace Dalsatia.Griffregister.Manager.SubmitService {
         public orderSupervisedRequestBody(string xml, string password) {
             this.xml = xml;
             this.password = password;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class orderSupervisedResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="orderSupervisedResponse", Namespace="http://griffregister.dalsatia.example/", Order=0)]
+        public Dalsatia.Griffregister.Manager.SubmitService.orderSupervisedResponseBody Body;
+        
+        public orderSupervisedResponse() {
+        }
+        
+        public orderSupervisedResponse(Dalsatia.Griffregister.Manager.SubmitService.orderSupervisedResponseBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://griffregister.dalsatia.example/")]
+    public partial class orderSupervisedResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public Dalsatia.Griffregister.Manager.SubmitService.Status orderSupervisedResult;
+        
+        public orderSupervisedResponseBody() {
+        }
+        
+        public orderSupervisedResponseBody(Dalsatia.Griffregister.Manager.SubmitService.Status orderSupervisedResult) {
+            this.orderSupervisedResult = orderSupervisedResult;
         }
     }
     
