@@ -37,6 +37,8 @@ namespace Dalsatia.Griffregister.Manager
         // The grid binds to this list instance; xmlimport replaces the list and rebinds, so any
         // other holder of the old reference sees stale rows.
         this.dataGrid1.ItemsSource = laschen;
+        backgroundWorker2.DoWork += new DoWorkEventHandler(this.backgroundWorker2_DoWork);
+        backgroundWorker2.RunWorkerCompleted += backgroundWorker2_RunWorkerCompleted;
 
 
         this.pathtotitle();
@@ -125,10 +127,6 @@ namespace Dalsatia.Griffregister.Manager
                     this.pathtotitle();
                     par.actualizeRecent(this.path);
                   xmlexportbutton.IsEnabled = false;
-                  // Handlers are added again on every save, so after n saves each run writes the
-                  // file n times and the completion handler fires n times.
-                  backgroundWorker2.DoWork += new DoWorkEventHandler(this.backgroundWorker2_DoWork);
-                    backgroundWorker2.RunWorkerCompleted += backgroundWorker2_RunWorkerCompleted;
                     backgroundWorker2.RunWorkerAsync();
                     // Flags are cleared as soon as the save starts, before the file has been
                     // written.
@@ -140,8 +138,6 @@ namespace Dalsatia.Griffregister.Manager
             {   
                 this.bgworkerdata_savefile = this.path;
                 xmlexportbutton.IsEnabled = false;
-                backgroundWorker2.DoWork += new DoWorkEventHandler(this.backgroundWorker2_DoWork);
-                backgroundWorker2.RunWorkerCompleted += backgroundWorker2_RunWorkerCompleted;
                 backgroundWorker2.RunWorkerAsync();
                 this.laschen = FreitextLasche.resetChanged(this.laschen);
             }
@@ -185,26 +181,24 @@ namespace Dalsatia.Griffregister.Manager
         xmlDoc.Load(this.path);
  
         try {
-          // Only the first child node is checked; an XML declaration or comment before the root
-          // element fails this test.
-          if (xmlDoc.ChildNodes[0].Name != "griffregister") {
+          if (xmlDoc.DocumentElement.Name != "griffregister") {
             MessageBox.Show("Bei der eingelesenen Datei handelt es sich nicht um ein Griffregister.", "Fehler beim Lesen der Datei");
           }
           else {
               XmlNodeList laschenliste = xmlDoc.SelectNodes("/griffregister/lasche");
-              laschen = new List<FreitextLasche>();
+              List<FreitextLasche> gelesen = new List<FreitextLasche>();
               foreach (XmlNode lasche in laschenliste)
                   {
                   FreitextLasche fl = new FreitextLasche();
                   // A missing attribute throws here and lands in the inner catch, leaving the grid
-                  // on its previous list.
+                  // and laschen on the previous list.
                   fl.zeile1 = lasche.Attributes["norm"].Value;
                   fl.zeile2 = lasche.Attributes["gesetz"].Value;
                   fl.buch = lasche.Attributes["buch"].Value;
                   fl.hinweise = lasche.Attributes["hinweise"].Value;
-                  laschen.Add(fl);
+                  gelesen.Add(fl);
                   }
-            this.dataGrid1.ItemsSource = laschen;
+            this.dataGrid1.ItemsSource = laschen = gelesen;
           }
         }
         catch {
