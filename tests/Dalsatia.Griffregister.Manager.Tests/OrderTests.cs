@@ -37,27 +37,16 @@ namespace Dalsatia.Griffregister.Manager.Tests
             listener.Stop();
         }
 
-        /// <summary>The order document as OrderWindow builds it.</summary>
-        static string Bestellung(List<FreitextLasche> laschen, Guid guid)
-        {
-            XmlDocument xmlDoc = FreitextLasche.toXml(laschen);
-            xmlDoc.DocumentElement.SetAttribute("guid", guid.ToString());
-            XmlElement besteller = (XmlElement) xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("besteller"));
-            besteller.SetAttribute("name", "Erika Muster");
-            besteller.SetAttribute("email", "erika@example.org");
-            return xmlDoc.OuterXml;
-        }
-
         [Fact]
         public void CompleteOrderIsProcessedAndStored()
         {
-            Guid guid = Guid.NewGuid();
-            Status status = client.order(Bestellung(new List<FreitextLasche> { new FreitextLasche { zeile1 = "§§ 1-240", zeile2 = "BGB" } }, guid), "geheim");
+            XmlDocument bestellung = FreitextLasche.toOrderXml(new List<FreitextLasche> { new FreitextLasche { zeile1 = "§§ 1-240", zeile2 = "BGB" } }, "Erika Muster", "erika@example.org");
+            Status status = client.order(bestellung.OuterXml, "geheim");
 
             Assert.Equal(Status.Success, status);
             Assert.True(client.isOrderAccepted(status));
             Assert.True(client.isOrderProcessed(status));
-            string gespeichert = Path.Combine("orders", guid + ".xml");
+            string gespeichert = Path.Combine("orders", bestellung.DocumentElement.GetAttribute("guid") + ".xml");
             Assert.True(File.Exists(gespeichert));
             File.Delete(gespeichert);
         }
@@ -65,7 +54,7 @@ namespace Dalsatia.Griffregister.Manager.Tests
         [Fact]
         public void OrderWithoutLaschenIsRefused()
         {
-            Status status = client.order(Bestellung(new List<FreitextLasche>(), Guid.NewGuid()), "geheim");
+            Status status = client.order(FreitextLasche.toOrderXml(new List<FreitextLasche>(), "Erika Muster", "erika@example.org").OuterXml, "geheim");
 
             Assert.Equal(Status.ZeroLaschenError, status);
             Assert.False(client.isOrderAccepted(status));

@@ -84,6 +84,18 @@ namespace Dalsatia.Griffregister.Manager
           }
         return xmlDoc;
     }
+
+    /// <summary>
+    /// The order document: the list's document with a new guid and the orderer's name and e-mail.
+    /// </summary>
+    public static XmlDocument toOrderXml(List<FreitextLasche>l, string name, string email) {
+        XmlDocument xmlDoc = toXml(l);
+        xmlDoc.DocumentElement.SetAttribute("guid", Guid.NewGuid().ToString());
+        XmlElement besteller = (XmlElement) xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("besteller"));
+        besteller.SetAttribute("name", name);
+        besteller.SetAttribute("email", email);
+        return xmlDoc;
+    }
   }
 
 }

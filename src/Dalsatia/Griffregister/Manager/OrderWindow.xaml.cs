@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Windows;
-using System.Xml;
 using Dalsatia.Griffregister.Manager.SubmitService;
 
 namespace Dalsatia.Griffregister.Manager
@@ -23,14 +22,10 @@ namespace Dalsatia.Griffregister.Manager
 
         private void orderbutton_Click(object sender, RoutedEventArgs e)
         {
-            XmlDocument xmlDoc = FreitextLasche.toXml(this.laschen);
-            xmlDoc.DocumentElement.SetAttribute("guid", Guid.NewGuid().ToString());
-            XmlElement besteller = (XmlElement) xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement("besteller"));
-            besteller.SetAttribute("name", namebox.Text);
-            besteller.SetAttribute("email", emailbox.Text);
+            string xml = FreitextLasche.toOrderXml(this.laschen, namebox.Text, emailbox.Text).OuterXml;
             try {
                 SubmitServiceSoapClient client = new SubmitServiceSoapClient();
-                Status status = client.order(xmlDoc.OuterXml, passwordbox.Password);
+                Status status = client.order(xml, passwordbox.Password);
                 if (client.isOrderProcessed(status)) {
                     MessageBox.Show("Ihre Bestellung wurde ausgeführt.", "Bestellung");
                     this.Close();
