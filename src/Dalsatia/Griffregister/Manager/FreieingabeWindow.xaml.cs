@@ -129,7 +129,7 @@ namespace Dalsatia.Griffregister.Manager
                   xmlexportbutton.IsEnabled = false;
                     backgroundWorker2.RunWorkerAsync();
                     // Flags are cleared as soon as the save starts, before the file has been
-                    // written.
+                    // written; a failed save sets them again.
                     this.laschen = FreitextLasche.resetChanged(this.laschen);
 
                 }
@@ -146,7 +146,7 @@ namespace Dalsatia.Griffregister.Manager
 
         /// <summary>
         /// Runs on a worker thread; UI changes go through the Dispatcher. An exception here lands
-        /// in RunWorkerCompleted's e.Error, which is not checked.
+        /// in RunWorkerCompleted's e.Error.
         /// </summary>
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e) {
 
@@ -162,12 +162,17 @@ namespace Dalsatia.Griffregister.Manager
 
     /// <summary>
     /// The button is re-enabled only here, so a second save cannot start while one is running.
+    /// A failed save is shown and flags every row again, so closing still warns.
     /// </summary>
     private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
       this.Dispatcher.BeginInvoke(new Action(() => {
           xmlexportbutton.Content="speichern";
           xmlexportbutton.IsEnabled = true;
+          if (e.Error != null) {
+              foreach (FreitextLasche fl in this.laschen) { fl.changed = true; }
+              MessageBox.Show("Die Datei konnte nicht gespeichert werden.\n" + e.Error.Message, "Fehler beim Speichern der Datei");
+          }
       }));
 
     }
