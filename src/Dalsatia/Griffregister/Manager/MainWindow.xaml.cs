@@ -36,6 +36,7 @@ namespace Dalsatia.Griffregister.Manager
                     System.Diagnostics.Debug.WriteLine("RecentFiles-Value " + rkname + " kann nicht gelesen werden");
                 }
             }
+            rk.Close();
         }
       this.listBox1.ItemsSource = items;
 
@@ -122,6 +123,7 @@ namespace Dalsatia.Griffregister.Manager
           }
           rk.SetValue(i.ToString(), ins);
       }
+      rk.Close();
     }
 
       private void TextBlock_MouseDown(object sender, MouseButtonEventArgs e)
