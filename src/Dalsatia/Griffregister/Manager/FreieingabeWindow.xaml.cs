@@ -15,7 +15,7 @@ namespace Dalsatia.Griffregister.Manager
         /// Single help window owned by the main window; shown on request, closed only when the main
         /// window closes. Once that has happened, "Hilfe" shows a new one.
         /// </summary>
-        HelpWindow uhw;
+        HelpWindow helpwindow;
         MainWindow par;
         public List<FreitextLasche> laschen = new List<FreitextLasche>();
         string path = "";  
@@ -32,7 +32,7 @@ namespace Dalsatia.Griffregister.Manager
 
         this.path = xmlpath;
         this.par = parent;
-        this.uhw = parent.uniquehelpwindow;
+        this.helpwindow = parent.uniquehelpwindow;
 
         // The grid binds to this list instance; xmlimport replaces the list and rebinds, so any
         // other holder of the old reference sees stale rows.
@@ -220,10 +220,10 @@ namespace Dalsatia.Griffregister.Manager
 
 
     private void helpbutton_Click(object sender, RoutedEventArgs e) {
-      if (HelpWindow.mainWindowClosed && !this.uhw.IsVisible) {
-        this.uhw = new HelpWindow();
+      if (HelpWindow.mainWindowClosed && !this.helpwindow.IsVisible) {
+        this.helpwindow = new HelpWindow();
       }
-      this.uhw.Show();
+      this.helpwindow.Show();
     }
 
     private void orderbutton_Click(object sender, RoutedEventArgs e)

@@ -26,11 +26,11 @@ namespace Dalsatia.Griffregister.Manager
             foreach (string rkname in rk.GetValueNames())
             {
                 try {
-                    RecentFileEntry iso = new RecentFileEntry((string)rk.GetValue(rkname));
+                    RecentFileEntry entry = new RecentFileEntry((string)rk.GetValue(rkname));
                     // Empty values are the padding written by actualizeRecent and are skipped.
-                    if (iso.fullpath != "")
+                    if (entry.fullpath != "")
                     {
-                        items.Add(iso);
+                        items.Add(entry);
                     }
                 } catch {
                     System.Diagnostics.Debug.WriteLine("RecentFiles-Value " + rkname + " kann nicht gelesen werden");
@@ -104,10 +104,10 @@ namespace Dalsatia.Griffregister.Manager
       List<RecentFileEntry> liste = new List<RecentFileEntry>();
       liste.Add(nf);
       int count = 0;
-      foreach (RecentFileEntry ifo in this.listBox1.ItemsSource) {
-        if (nf.fullpath != ifo.fullpath) {
+      foreach (RecentFileEntry entry in this.listBox1.ItemsSource) {
+        if (nf.fullpath != entry.fullpath) {
             if (count<9)
-                liste.Add(ifo);
+                liste.Add(entry);
             count++;
         }
       }
