@@ -44,7 +44,6 @@ namespace Dalsatia.Griffregister.Manager
         this.pathtotitle();
 
         if (File.Exists(this.path)) {        
-          this.pathtotitle();
           this.xmlimport();
         } else {
           this.Title = "Unbenanntes Griffregister";
@@ -156,7 +155,6 @@ namespace Dalsatia.Griffregister.Manager
 
         // Reads bgworkerdata_savefile rather than path, since path is set on the UI thread.
         FreitextLasche.toXml(this.laschen).Save(this.bgworkerdata_savefile);
-        return;
 
     }
 

@@ -81,8 +81,7 @@ namespace Dalsatia.Griffregister.Manager
         Nullable<bool> result = dlg.ShowDialog();
         if (result == true)
         {
-            string[] readFiles = dlg.FileNames;
-            foreach (String filepath in readFiles) {
+            foreach (String filepath in dlg.FileNames) {
                 try {
                   (new FreieingabeWindow(this, filepath)).Show();
                   this.actualizeRecent(filepath);
